@@ -9,7 +9,7 @@ namespace SilverlightApplication1 {
 			this.RadChart1.DefaultSeriesDefinition = new PieSeriesDefinition();
 			this.RadChart1.DefaultSeriesDefinition.ShowItemToolTips = true;
 			
-			double[] t = new double[] {200,24,800};
+			double[] values = new double[] {200,24,800};
             var colorScheme = Helper.FindResource<StylesPalette>("RadialStyle");
 			ChartLegendItem i1 = new ChartLegendItem() { Label = "test", ItemStyle = colorScheme[0] };
 			ChartLegendItem i2 = new ChartLegendItem() { Label = "test1" , ItemStyle = colorScheme[1]};
@@ -25,7 +25,7 @@ namespace SilverlightApplication1 {
 			this.RadChart1.DefaultView.ChartLegend.Items.Add(myCollection[1]);
 			this.RadChart1.DefaultView.ChartLegend.Items.Add(myCollection[2]);
 			
-			this.RadChart1.ItemsSource = t;
+			this.RadChart1.ItemsSource = values;
 			
 			this.RadChart1.DefaultView.ChartTitle.Content = "Account info";
 		}
