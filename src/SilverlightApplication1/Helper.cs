@@ -6,10 +6,10 @@ using System.Windows.Resources;
 
 namespace SilverlightApplication1 {
 	public static class Helper {
-		private const string DefaultThemeUriFormat = "/Telerik.Windows.Controls.Charting;component/Themes/Generic.xaml";
+		private const string DefaultThemeUri = "/Telerik.Windows.Controls.Charting;component/Themes/Generic.xaml";
 
 		public static TResourceType FindResource<TResourceType>(string resourceKey) {
-			Uri themeUri = new Uri(DefaultThemeUriFormat, UriKind.Relative);
+			Uri themeUri = new Uri(DefaultThemeUri, UriKind.Relative);
 
 			ResourceDictionary rd = LoadResourceDictionary(themeUri);
 			if (rd != null && rd.Contains(resourceKey)) {
